@@ -123,8 +123,9 @@ namespace UnityEngine {
 	public static class Engine {
 		// One frame: Start once on each new script, then Update on each, then the coroutines whose wait ran out.
 		public static void Frame(double seconds) {
-			Time.deltaTime = (float)(seconds * Time.timeScale);
-			Time.time += seconds * Time.timeScale;
+			double scaled = seconds * Time.timeScale;
+			Time.deltaTime = (float)scaled;
+			Time.time += scaled;
 			var scripts = GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 			foreach (var s in scripts) if (!s.started) { s.started = true; s.Call("Start"); }
 			foreach (var s in scripts) s.Call("Update");
