@@ -83,11 +83,15 @@ namespace UnityEngine {
 	public class Collision2D { public GameObject gameObject; }
 	public struct Touch { public Vector2 position; }
 
-	// With a mass of 1, a force adds straight to the velocity.
+	public enum ForceMode2D { Force, Impulse }
+
+	// With a mass of 1, an impulse adds straight to the velocity; a force acts for one 0.02 s physics step.
 	public class Rigidbody2D : Component {
 		public Vector2 velocity;
 		public float angularVelocity;
-		public void AddForce(Vector2 force) { velocity = (Vector3)velocity + force; }
+		public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force) {
+			velocity = (Vector3)velocity + (Vector3)force * (mode == ForceMode2D.Force ? 0.02f : 1);
+		}
 	}
 
 	public class WaitForSeconds {

@@ -4,12 +4,12 @@ public class JumpOnTramp : MonoBehaviour {
 public float jumpSpeed = 5f;
 public float rightSpeed = 5f;
 public void Jump(){
-	GetComponent<Rigidbody2D>().AddForce(Vector3.up* jumpSpeed*Time.deltaTime);
-	GetComponent<Rigidbody2D>().AddForce(Vector3.right* rightSpeed*Time.deltaTime);
+	GetComponent<Rigidbody2D>().AddForce(Vector3.up* jumpSpeed, ForceMode2D.Impulse);
+	GetComponent<Rigidbody2D>().AddForce(Vector3.right* rightSpeed, ForceMode2D.Impulse);
 }
 public void Jump2(){
-	GetComponent<Rigidbody2D>().AddForce(Vector3.up* jumpSpeed*Time.deltaTime);
-	GetComponent<Rigidbody2D>().AddForce(Vector3.left* rightSpeed*Time.deltaTime);
+	GetComponent<Rigidbody2D>().AddForce(Vector3.up* jumpSpeed, ForceMode2D.Impulse);
+	GetComponent<Rigidbody2D>().AddForce(Vector3.left* rightSpeed, ForceMode2D.Impulse);
 }
 
 /// <summary>
