@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using System.Runtime.CompilerServices;
 
 [Serializable]
 public class Delay : MonoBehaviour
@@ -19,7 +17,7 @@ public class Delay : MonoBehaviour
     {
         if (col.gameObject.tag == "Finish")
         {
-            this.StartCoroutine_Auto(this.TimeFreeze());
+            this.StartCoroutine(this.TimeFreeze());
         }
     }
 

@@ -69,7 +69,7 @@ namespace UnityEngine {
 	public class MonoBehaviour : Component {
 		internal bool started;
 		internal List<IEnumerator> routines = new List<IEnumerator>();
-		public void StartCoroutine_Auto(IEnumerator routine) { if (routine.MoveNext()) routines.Add(routine); }
+		public void StartCoroutine(IEnumerator routine) { if (routine.MoveNext()) routines.Add(routine); }
 		// Calls the script's own method of that name, private or not, as the engine does.
 		internal void Call(string name, object value = null) {
 			var m = GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
