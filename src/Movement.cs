@@ -11,17 +11,15 @@ void Start(){
 	// Update is called once per frame
 void Update () {
 	if(!grounded&&Input.touchCount>0){
-		var gt = ((Vector3)Input.touches[0].position);
 		// In the air, a left-half touch spins counter-clockwise and a right-half touch clockwise,
 		// 8 degrees per frame.
-		float Z = ((gt.x< (Screen.width/2))? 8f : -8f);
+		float Z = ((Input.touches[0].position.x< (Screen.width/2))? 8f : -8f);
 		transform.Rotate(0,0, Z);
 		
 	}
 	if(this.grounded&&Input.touchCount>0){
-		var gt = ((Vector3)Input.touches[0].position);
 		// On the ground, a touch steps 0.05 units toward the touched side each frame.
-		float X = ((gt.x< (Screen.width/2))? -0.05f : 0.05f);
+		float X = ((Input.touches[0].position.x< (Screen.width/2))? -0.05f : 0.05f);
 		transform.Translate(X,0, 0);
 	}
 }	

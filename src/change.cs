@@ -8,8 +8,7 @@ public Sprite Walk;
 
 void Start () {
 // The Animator starts off so that the static sprites set in Update show.
-Animator ac3 = GetComponent<Animator>();
-ac3.enabled = false;
+GetComponent<Animator>().enabled = false;
 }
 
 void OnCollisionEnter2D(Collision2D col){		
@@ -36,17 +35,14 @@ if (!grounded){
 	}
 
 	if(grounded&&Input.touchCount>0){
-		Animator ac = GetComponent<Animator>();
-		ac.enabled = true;
+		GetComponent<Animator>().enabled = true;
 	}
 	if(grounded&&Input.touchCount<1){
-		Animator ac2 = GetComponent<Animator>();
-		ac2.enabled = false;
+		GetComponent<Animator>().enabled = false;
 	}
 	// This keeps the Animator from overriding the air sprites.
 	if(!grounded){
-		Animator ac3 = GetComponent<Animator>();
-		ac3.enabled = false;
+		GetComponent<Animator>().enabled = false;
 	}
 }	
 	
