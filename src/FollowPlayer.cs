@@ -8,12 +8,12 @@ public class FollowPlayer : MonoBehaviour
     
     void Start()
     {
-    	var fg = GameObject.FindGameObjectWithTag("Player");
-		if (fg == null) {
+    	var playerObject = GameObject.FindGameObjectWithTag("Player");
+		if (playerObject == null) {
 			Debug.LogError("hm");
 			return;
 		}
-		player = fg.transform;
+		player = playerObject.transform;
         // The starting x gap is kept, and y and z never follow the player.
         offsetX = transform.position.x - player.position.x;
     }
