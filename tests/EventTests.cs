@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class EventTests {
 	// Runs the program on typed events, as a fresh start would, and returns what it printed.
 	static string Run(string events) {
 		Time.timeScale = 1;
@@ -36,7 +36,7 @@ public class JobTests {
 	[InlineData("hit Player Dead2", "^Scene2 ")]
 	[InlineData("click onmousedown;click onmousedown", "\nMainmenu pos 0 0 0 turn 180 0 ")]
 	[InlineData("click Nobody;hit Player Nobody", "^(Mainmenu pos 0 0 0 turn 0 0 vel 0 0 .*\n){2}$")]
-	public void Job(string events, string expected) {
+	public void EventsGiveTheExpectedState(string events, string expected) {
 		Assert.Matches(expected, Run(events));
 	}
 
