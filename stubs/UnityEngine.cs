@@ -83,15 +83,13 @@ namespace UnityEngine {
 	public class Collision2D { public GameObject gameObject; }
 	public struct Touch { public Vector2 position; }
 
-	public enum ForceMode2D { Force, Impulse }
+	public enum ForceMode2D { Impulse }
 
-	// With a mass of 1, an impulse adds straight to the velocity; a force acts for one 0.02 s physics step.
+	// The scripts push only with impulses: with a mass of 1, one adds straight to the velocity.
 	public class Rigidbody2D : Component {
 		public Vector2 velocity;
 		public float angularVelocity;
-		public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force) {
-			velocity = (Vector3)velocity + (Vector3)force * (mode == ForceMode2D.Force ? 0.02f : 1);
-		}
+		public void AddForce(Vector2 force, ForceMode2D mode) { velocity = (Vector3)velocity + force; }
 	}
 
 	public class WaitForSeconds {
